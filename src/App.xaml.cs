@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace BreadcrumbTest
+{
+    public partial class App : Application
+    {
+    }
+}
